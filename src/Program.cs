@@ -1,0 +1,34 @@
+using System;
+using System.Web;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+
+namespace ZenreNia
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            // The file is looked up in the working directory, which may differ from the
+            // executable's folder.
+            string currentPath =Environment.CurrentDirectory + "\\ISRG.cer";
+
+            // Opening the machine-wide Root store for writing needs administrator rights; without
+            // them Open throws and nothing is added.
+            X509Store st = new X509Store(StoreName.Root,StoreLocation.LocalMachine);
+            st.Open(OpenFlags.ReadWrite);
+
+            X509Certificate2 x509Cer = new X509Certificate2(currentPath);
+
+            Console.WriteLine("인증서가 루트에 추가됩니다.");
+            st.Add(x509Cer);
+            Console.WriteLine("인증서가 추가되었습니다.");
+            Console.WriteLine("엔터를 입력하면 프로그램이 종료됩니다.");
+            Console.WriteLine("감사합니다.");
+
+            Console.ReadKey();
+
+            st.Close();      
+        }
+    }
+}
