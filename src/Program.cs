@@ -9,12 +9,12 @@ namespace ZenreNia
     {
         static void Main(string[] args)
         {
-            // The file is looked up in the working directory, which may differ from the
+            // The file is looked up beside the program, as the working directory may differ from the
             // executable's folder.
-            string currentPath =Environment.CurrentDirectory + "\\ISRG.cer";
+            string currentPath =AppDomain.CurrentDomain.BaseDirectory + "ISRG.cer";
 
             // Opening the machine-wide Root store for writing needs administrator rights; without
-            // them Open throws and nothing is added.
+            // them Open throws, so app.manifest asks Windows for them.
             X509Store st = new X509Store(StoreName.Root,StoreLocation.LocalMachine);
             st.Open(OpenFlags.ReadWrite);
 
