@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds, clears ISRG.cer from Mono's machine Root store, starts the program from src/ and
 # passes when the store then holds the certificate again.
-cd "$(dirname "$0")" && dotnet build -c Release -v q || exit 1
+cd "$(dirname "$0")" && dotnet build -c Release -v q || { echo "0 passed, 1 failed"; exit 1; }
 store=/usr/share/.mono/certs/Trust
 mkdir -p $store
 for f in $store/*; do cmp -s "$f" ISRG.cer && rm "$f"; done
