@@ -3,7 +3,6 @@
 # passes when the store then holds the certificate again.
 cd "$(dirname "$0")" && dotnet build -c Release -v q || { echo "0 passed, 1 failed"; exit 1; }
 store=/usr/share/.mono/certs/Trust
-mkdir -p $store
 for f in $store/*; do cmp -s "$f" ISRG.cer && rm "$f"; done
 (cd src && mono ../bin/Release/net48/Security.exe </dev/null)
 for f in $store/*; do cmp -s "$f" ISRG.cer && echo "1 passed, 0 failed" && exit 0; done
