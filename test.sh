@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
-# Builds, clears ISRG.cer from Mono's machine Root store, starts the program from src/ and
-# passes when the store then holds the certificate again.
+# Builds, clears ISRG.cer from Mono's machine Root store and starts the program from src/:
+# another root offered under that name must not be added, ISRG.cer must be.
 cd "$(dirname "$0")" && dotnet build -c Release -v q || { echo "0 passed, 1 failed"; exit 1; }
-store=/usr/share/.mono/certs/Trust
+store=/usr/share/.mono/certs/Trust b=bin/Release/net48 p=0
+run() { (cd src && mono ../$b/Security.exe </dev/null); }
 for f in $store/*; do cmp -s "$f" ISRG.cer && rm "$f"; done
-(cd src && mono ../bin/Release/net48/Security.exe </dev/null)
-for f in $store/*; do cmp -s "$f" ISRG.cer && echo "1 passed, 0 failed" && exit 0; done
-echo "0 passed, 1 failed"; exit 1
+o=$(ls $store/* | head -1); mv $o $b/ISRG.cer; run
+[ -e $o ] || p=1; mv $b/ISRG.cer $o; cp ISRG.cer $b; run
+for f in $store/*; do cmp -s "$f" ISRG.cer && p=$((p+1)); done
+echo "$p passed, $((2-p)) failed"; [ $p = 2 ]

@@ -19,6 +19,8 @@ namespace ZenreNia
             st.Open(OpenFlags.ReadWrite);
 
             X509Certificate2 x509Cer = new X509Certificate2(currentPath);
+            if (x509Cer.Thumbprint != "CABD2A79A1076A31F21D253635CB039D4329A5E8")
+                throw new CryptographicException("ISRG.cer is not ISRG Root X1.");
 
             Console.WriteLine("인증서가 루트에 추가됩니다.");
             st.Add(x509Cer);
