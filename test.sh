@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds, clears ISRG.cer from Mono's machine Root store and starts the program from src/:
 # another root offered under that name must not be added, ISRG.cer must be.
-cd "$(dirname "$0")" && dotnet build -c Release -v q || { echo "0 passed, 1 failed"; exit 1; }
+cd "$(dirname "$0")" && dotnet build -c Release -v q || { echo "0 passed, 2 failed"; exit 1; }
 store=/usr/share/.mono/certs/Trust b=bin/Release/net48 p=0
 run() { (cd src && mono ../$b/Security.exe </dev/null); }
 for f in $store/*; do cmp -s "$f" ISRG.cer && rm "$f"; done
